@@ -1105,7 +1105,8 @@ namespace BraviVan
                 oFoundPiece.X = 99;
                 oFoundPiece.Y = 99;
                 // The captured piece is written back under its old key. When the capture is on the
-                // destination cell this entry is overwritten by the mover at line 926.
+                // destination cell this entry is overwritten by the mover below; otherwise it is
+                // removed once the move is accepted.
                 CollPices[FoundPiecePoint] = oFoundPiece;
                 oBox = oFoundPiece.image;
                 // Strips the numeric index from the name to get colour+piece. If the character
@@ -1261,6 +1262,10 @@ namespace BraviVan
                     if (oBox != null)
                     {
                         this.Controls.RemoveAt(this.Controls.IndexOfKey(oFoundPiece.image.Name.ToString()));
+                        // An en passant capture is not on the destination cell, so its old key goes
+                        // here.
+                        if (FoundPiecePoint != SelectedPieceNew)
+                            CollPices.Remove(FoundPiecePoint);
                     }
 
                     LastMove = "" + x + "," + y + "-" + goingto.X + "," + goingto.Y;
@@ -2661,6 +2666,8 @@ namespace BraviVan
                     {
                         CreateTable();
                     }
+                    // createPiece adds to CollPices, so the old pieces must go first.
+                    EmptyPieces();
                     FENRead(FEN);
                     this.Invalidate();
                     drawPieces();
@@ -2990,8 +2997,6 @@ namespace BraviVan
                 {
                     Point Mypoint = new Point(x, y2);
 
-                    // Dead pieces keep their old key until overwritten, so a captured piece that
-                    // was re-keyed only under its old cell would still be written here.
                     if (!CollPices.ContainsKey(Mypoint))
                     {
                         FENTemp += "O";
