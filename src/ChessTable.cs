@@ -815,37 +815,36 @@ namespace BraviVan
                     // Loading suppresses check dialogs and re-uploading while the history is
                     // replayed.
                     Loading = true;
-                }
-                // Split runs even when ListMoves returned null, so a null reply throws here.
-                String[] moves_arr = moves.Split('|');
-                foreach (string move in moves_arr)
-                {
-                    String[] move_arr = move.Split('-');
-                    LastMoveID = int.Parse(move_arr[0]);
-                    String[] from = move_arr[1].Split(',');
-                    String[] to = move_arr[2].Split(',');
-                    Pieces moverPiece = findPiece(int.Parse(from[0]), int.Parse(from[1]));
-                    if (moverPiece != null)
+                    String[] moves_arr = moves.Split('|');
+                    foreach (string move in moves_arr)
                     {
-                        // chtp holds the colour of the previous move, starting as Black so White's
-                        // first move changes player. Two moves in a row by one colour (castling)
-                        // keep the turn.
-                        if (moverPiece.Color == chtp)
+                        String[] move_arr = move.Split('-');
+                        LastMoveID = int.Parse(move_arr[0]);
+                        String[] from = move_arr[1].Split(',');
+                        String[] to = move_arr[2].Split(',');
+                        Pieces moverPiece = findPiece(int.Parse(from[0]), int.Parse(from[1]));
+                        if (moverPiece != null)
                         {
-                            changePlayer = false;
+                            // chtp holds the colour of the previous move, starting as Black so White's
+                            // first move changes player. Two moves in a row by one colour (castling)
+                            // keep the turn.
+                            if (moverPiece.Color == chtp)
+                            {
+                                changePlayer = false;
+                            }
+                            else
+                            {
+                                changePlayer = true;
+                            }
+                            FinishTurn(changePlayer, moverPiece, new Point(int.Parse(to[0]), int.Parse(to[1])));
+                            if (SelectedPiecePlayColor != moverPiece.Color)
+                            {
+                                otherplayerlastmove = LastMove;
+                            }
+                            chtp = moverPiece.Color;
                         }
-                        else
-                        {
-                            changePlayer = true;
-                        }
-                        FinishTurn(changePlayer, moverPiece, new Point(int.Parse(to[0]), int.Parse(to[1])));
-                        if (SelectedPiecePlayColor != moverPiece.Color)
-                        {
-                            otherplayerlastmove = LastMove;
-                        }
-                        chtp = moverPiece.Color;
-                    }
                     
+                    }
                 }
                 //This hold the last id that the player that is playing has played
                 if (chtp == chesspiececolor.Black)
@@ -2575,8 +2574,7 @@ namespace BraviVan
                         if (oMessages.Length > 1)
                         {
                             // Reads oMessages[3], so an item with two or three fields throws here.
-                            // Substring(0, 2) also throws on text shorter than two characters.
-                            if (oMessages[3].Substring(0, 2) == "--")
+                            if (oMessages[3].StartsWith("--"))
                             {
                                 // LastID is advanced before the code runs, so a code is handled
                                 // once even if its handler reloads the game.

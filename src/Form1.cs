@@ -1,13 +1,25 @@
 using System;
 using System.Windows.Forms;
+using BraviVan.BrimerixWEB;
+using BraviVan.Properties;
 
 namespace BraviVan
 {
     public partial class Form1 : Form
     {
+        //Web service for signing in and starting games; the board keeps its own for the play.
+        VikingaskakService oService = new VikingaskakService();
+
         public Form1()
         {
             InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            autoSigninToolStripMenuItem.Checked = Settings.Default.AutoSignin;
+            if (Settings.Default.AutoSignin)
+                SignIn(Settings.Default.Username, Settings.Default.Password);
         }
 
         /// <summary>
@@ -22,15 +34,21 @@ namespace BraviVan
             chessTable1.ShowPieces();
         }
 
-        //Starts again from the start position with White to move.
         private void newGameToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            NewGame();
+            chessTable1.singleplayer = true;
+        }
+
+        //Starts again from the start position with White to move.
+        private void NewGame()
         {
             chessTable1.ColorofPlayingPlayer = chesspiececolor.White;
             chessTable1.ResetGame();
             chessTable1.CreateTable();
             chessTable1.ShowPieces();
-            chessTable1.singleplayer = true;
             flpTaken.Controls.Clear();
+            Text = "BraviVan";
         }
 
         //The chosen colour is drawn at the bottom, with the pieces where they stand.
@@ -78,6 +96,97 @@ namespace BraviVan
         private void chessTable1_FENChanged(object sender, EventArgs e)
         {
             txtFEN.Text = chessTable1.FEN_string;
+        }
+
+        private void signInToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string user = Settings.Default.Username;
+            string password = "";
+            if (ChessTable.InputBox("Sign in", "User name", ref user) == DialogResult.OK
+                && ChessTable.InputBox("Sign in", "Password", ref password) == DialogResult.OK)
+                SignIn(user, password);
+        }
+
+        //The server answers with the user's id, which the board sends with every move and message.
+        private void SignIn(string user, string password)
+        {
+            string reply = oService.SignIn(user, password, "online");
+            int id;
+            if (int.TryParse(reply, out id))
+            {
+                chessTable1.UserID = id;
+                Settings.Default.Username = user;
+                Settings.Default.Password = password;
+                Settings.Default.Save();
+            }
+            else
+                MessageBox.Show(reply, "Sign in");
+        }
+
+        private void autoSigninToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.AutoSignin = autoSigninToolStripMenuItem.Checked;
+            Settings.Default.Save();
+        }
+
+        private void createGameToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string name = "";
+            if (SignedIn() && ChessTable.InputBox("Create game", "Name of the game", ref name) == DialogResult.OK)
+            {
+                string reply = oService.CreateGame(name, "", chessTable1.UserID, (int)chessTable1.SelectedPiecePlayColor);
+                int id;
+                if (int.TryParse(reply, out id))
+                    StartGame(id);
+                else
+                    MessageBox.Show(reply, "Create game");
+            }
+        }
+
+        private void joinGameToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string number = "";
+            int id;
+            if (SignedIn() && ChessTable.InputBox("Join game", "Number of the game", ref number) == DialogResult.OK && int.TryParse(number, out id))
+            {
+                string reply = oService.JoinGame(id, chessTable1.UserID, chessTable1.SelectedPiecePlayColor.ToString());
+                if (reply == "OK")
+                    StartGame(id);
+                else
+                    MessageBox.Show(reply, "Join game");
+            }
+        }
+
+        private bool SignedIn()
+        {
+            if (chessTable1.UserID == 0)
+                MessageBox.Show("Please sign in first", "Online");
+            return chessTable1.UserID != 0;
+        }
+
+        //The board replays the game's moves from the server and starts polling for the other player's.
+        private void StartGame(int id)
+        {
+            NewGame();
+            chessTable1.GameID = id;
+            chessTable1.singleplayer = false;
+            chessTable1.LoadFromServer();
+            Text = "BraviVan - game " + id;
+        }
+
+        private void chessTable1_NewMessage(object sender, string e)
+        {
+            lstChat.Items.Add(e);
+        }
+
+        private void btnSend_Click(object sender, EventArgs e)
+        {
+            if (txtMessage.Text.Length > 0)
+            {
+                chessTable1.sendmessage(txtMessage.Text);
+                lstChat.Items.Add(Settings.Default.Username + ":" + txtMessage.Text);
+                txtMessage.Clear();
+            }
         }
     }
 }

@@ -2,34 +2,68 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Configuration;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using NUnit.Framework;
 
 namespace BraviVan.Tests
 {
     /// <summary>
+    /// Inside NUnit's test domain Mono's settings provider reads System.dll.config, not this
+    /// assembly's copy of app.config, so the service address is handed over from that copy. A
+    /// saved "Sign in automatically" from an earlier run is switched off.
+    /// </summary>
+    [SetUpFixture]
+    public class ProgramSettings
+    {
+        [SetUp]
+        public void FromAppConfig()
+        {
+            var section = (ClientSettingsSection)ConfigurationManager.GetSection("applicationSettings/BraviVan.Properties.Settings");
+            var settings = (ApplicationSettingsBase)typeof(Form1).Assembly.GetType("BraviVan.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            settings["BraviVan_BrimerixWEB_VikingaskakService"] = section.Settings.Get("BraviVan_BrimerixWEB_VikingaskakService").Value.ValueXml.InnerText;
+            settings["AutoSignin"] = false;
+        }
+    }
+
+    /// <summary>
+    /// A fixture whose tests each get a new main window.
+    /// </summary>
+    public abstract class OneBoard
+    {
+        internal Board board;
+
+        [SetUp] public void Open() { board = new Board(); }
+
+        [TearDown]
+        public void Close()
+        {
+            board.Dispose();
+            Board.CheckDialogs();
+        }
+    }
+
+    /// <summary>
     /// One main window as Program starts it, used as a person would: clicks on cells and pieces,
-    /// menu items, and answers to the dialogs that open. A dialog with no answer waiting is
-    /// closed and counted in Unanswered, so no test hangs on it.
+    /// menu items, and answers to the dialogs that open, whichever window opens them. A dialog
+    /// with no answer waiting is closed and counted in Unanswered, so no test hangs on it.
     /// </summary>
     class Board : IDisposable
     {
         const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
         public readonly Form1 Form = new Form1();
         public readonly ChessTable Table;
-        public int Unanswered;
-        public int Waiting { get { return answers.Count; } }
-        readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
-        readonly Timer watcher = new Timer { Interval = 50 };
-        Form answered;
+        static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        static readonly Timer watcher = new Timer { Interval = 50 };
+        static Form answered;
+        static int Unanswered;
+        public static int Waiting { get { return answers.Count; } }
 
-        public Board()
+        static Board()
         {
-            Form.Show();
-            Application.DoEvents();
-            Table = (ChessTable)Find("chessTable1");
             watcher.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != answered);
@@ -41,10 +75,26 @@ namespace BraviVan.Tests
             watcher.Start();
         }
 
+        public Board()
+        {
+            Form.Show();
+            Application.DoEvents();
+            Table = (ChessTable)Find("chessTable1");
+        }
+
         public void Dispose()
         {
-            watcher.Dispose();
             Form.Dispose();
+        }
+
+        // Fails the test when a dialog opened that it did not expect, or an expected one did not.
+        public static void CheckDialogs()
+        {
+            int unanswered = Unanswered, waiting = answers.Count;
+            Unanswered = 0;
+            answers.Clear();
+            Assert.AreEqual(0, unanswered, "a dialog opened that the test did not expect");
+            Assert.AreEqual(0, waiting, "a dialog that the test expected did not open");
         }
 
         public Control Find(string name) { return Form.Controls.Find(name, true)[0]; }
@@ -131,5 +181,25 @@ namespace BraviVan.Tests
         }
 
         public string Status { get { return Find("lblStatus").Text; } }
+
+        public void SignIn(string user, string password)
+        {
+            Type(user);
+            Type(password);
+            Menu("signInToolStripMenuItem");
+        }
+
+        // Lets the board's poll timer fire until done() holds, for at most five seconds.
+        public bool PollUntil(Func<bool> done)
+        {
+            var timer = (Timer)typeof(ChessTable).GetField("timer1", Hidden).GetValue(Table);
+            for (DateTime end = DateTime.Now.AddSeconds(5); !done(); System.Threading.Thread.Sleep(100))
+            {
+                if (DateTime.Now > end) return false;
+                typeof(Timer).GetMethod("OnTick", Hidden).Invoke(timer, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+            }
+            return true;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,19 +10,9 @@ namespace BraviVan.Tests
     /// Jobs 1 to 10 of local play, one test each, through Form1 and its board.
     /// </summary>
     [TestFixture]
-    public class LocalPlayTests
+    public class LocalPlayTests : OneBoard
     {
         const string Start = "00/NQKNO/RBVBR/PPPPO/PPPPP/8/8/8/8/8/8/8/8/8/8/8/ppppp/ppppO/rbvbr/nqknO";
-        Board board;
-
-        [SetUp] public void Open() { board = new Board(); }
-        [TearDown]
-        public void Close()
-        {
-            Assert.AreEqual(0, board.Unanswered, "a dialog opened that the test did not expect");
-            Assert.AreEqual(0, board.Waiting, "a dialog that the test expected did not open");
-            board.Dispose();
-        }
 
         [Test]
         public void StartShowsEveryPieceWithItsPicture()
@@ -51,7 +42,7 @@ namespace BraviVan.Tests
             Assert.AreEqual('R', board.At(1, 10));
             StringAssert.EndsWith("WhiteRook took BlackPawn", board.Status);
             Control taken = board.Find("flpTaken").Controls[0];
-            Assert.AreSame(board.Table.CollThemeImages[new System.Collections.Generic.KeyValuePair<chesspiece, chesspiececolor>(chesspiece.Pawn, chesspiececolor.Black)], ((PictureBox)taken).Image);
+            Assert.AreSame(board.Table.CollThemeImages[new KeyValuePair<chesspiece, chesspiececolor>(chesspiece.Pawn, chesspiececolor.Black)], ((PictureBox)taken).Image);
         }
 
         [Test]
@@ -62,7 +53,7 @@ namespace BraviVan.Tests
             board.Move(2, 16, 2, 18);
             Assert.AreEqual('Q', board.At(2, 18));
             PictureBox queen = board.Table.Controls.OfType<PictureBox>().Single();
-            Assert.AreSame(board.Table.CollThemeImages[new System.Collections.Generic.KeyValuePair<chesspiece, chesspiececolor>(chesspiece.Queen, chesspiececolor.White)], queen.Image);
+            Assert.AreSame(board.Table.CollThemeImages[new KeyValuePair<chesspiece, chesspiececolor>(chesspiece.Queen, chesspiececolor.White)], queen.Image);
         }
 
         [Test]

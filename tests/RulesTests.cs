@@ -7,18 +7,8 @@ namespace BraviVan.Tests
     /// and en passant.
     /// </summary>
     [TestFixture]
-    public class RulesTests
+    public class RulesTests : OneBoard
     {
-        Board board;
-
-        [SetUp] public void Open() { board = new Board(); }
-        [TearDown]
-        public void Close()
-        {
-            Assert.AreEqual(0, board.Unanswered, "a dialog opened that the test did not expect");
-            Assert.AreEqual(0, board.Waiting, "a dialog that the test expected did not open");
-            board.Dispose();
-        }
 
         // The piece on (3,10) is clicked; its reach stops at its own pieces and takes the other side's.
         [TestCase("K3,10", "3,8 2,9 3,9 3,11 2,11 3,12")]
