@@ -64,6 +64,11 @@ namespace BraviVan
         {
             chessTable1.FENLoad();
             txtFEN.Text = chessTable1.FEN_string;
+            // The text gives the side at the bottom and the side to move.
+            chessTable1.CreateTable();
+            chessTable1.drawPieces();
+            chessTable1.Invalidate();
+            lblStatus.Text = chessTable1.ColorofPlayingPlayer + " to move.";
         }
 
         private void whatIfToolStripMenuItem_CheckedChanged(object sender, EventArgs e)

@@ -108,10 +108,15 @@ namespace BraviVan.Tests
             Assert.AreEqual(board.Table.FEN_string, board.Find("txtFEN").Text);
             string played = board.Table.FEN_string;
             board.Menu("newGameToolStripMenuItem");
+            board.Choose("rbBlack");
+            board.Menu("selectPlayerToolStripMenuItem");
             board.Type(played);
             board.Menu("loadFENToolStripMenuItem");
             Assert.AreEqual(played, board.Find("txtFEN").Text);
             Assert.AreEqual(36, board.Table.Controls.OfType<PictureBox>().Count());
+            // The text puts White at the bottom and gives Black the move.
+            Assert.Greater(board.Centre(3, 1).Y, board.Centre(3, 19).Y);
+            StringAssert.StartsWith("Black to move.", board.Status);
         }
 
         [Test]
