@@ -452,6 +452,7 @@ namespace BraviVan
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 
@@ -759,41 +760,50 @@ namespace BraviVan
                     string moves = oService.LastMove(this.GameID, this.UserID, this.LastMoveID);
                     // Reply format is "id;fx,fy-tx,ty", with several moves joined by '|'. A reply
                     // identical to the last applied move is ignored.
-                    if (moves != null && moves.Length > 1 && moves != otherplayerlastmove)
+                    // A reply starting with "Error" carries no moves, as in Messagesload.
+                    if (moves != null && moves.Length > 1 && moves != otherplayerlastmove && !moves.StartsWith("Error"))
                     {
                         Loading = true;
-                        String[] moves_arr = moves.Split('|');
-                        foreach (string move in moves_arr)
+                        // Loading is cleared even when a reply cannot be parsed, so later polls
+                        // still fetch the opponent's moves.
+                        try
                         {
-                            otherplayerlastmove = move;
-                            String[] move_arr = move.Split(';');
-                            // Keeps LastMoveID at the largest id seen, so the next request asks
-                            // only for newer moves.
-                            if (int.Parse(move_arr[0]) > this.LastMoveID)
+                            String[] moves_arr = moves.Split('|');
+                            foreach (string move in moves_arr)
                             {
-                                this.LastMoveID = int.Parse(move_arr[0]);
+                                otherplayerlastmove = move;
+                                String[] move_arr = move.Split(';');
+                                // Keeps LastMoveID at the largest id seen, so the next request asks
+                                // only for newer moves.
+                                if (int.Parse(move_arr[0]) > this.LastMoveID)
+                                {
+                                    this.LastMoveID = int.Parse(move_arr[0]);
+                                }
+                                String[] movemid = move_arr[1].Split('-');
+                                String[] from = movemid[0].Split(',');
+                                String[] to = movemid[1].Split(',');
+                                Pieces moverPiece = findPiece(int.Parse(from[0]), int.Parse(from[1]));
+                                if (moverPiece != null)
+                                {
+                                    // Only the first move in a batch hands the turn over. Later moves
+                                    // in the same batch (such as the king after a castling rook) keep
+                                    // the colour unchanged.
+                                    if (amounty > 1)
+                                        chtp = false;
+                                    FinishTurn(chtp, moverPiece, new Point(int.Parse(to[0]), int.Parse(to[1])));
+                                    amounty++;
+                                }
+                                // Stores the move as FinishTurn formatted it, "fx,fy-tx,ty", not the
+                                // raw "id;..." text compared on the next poll.
+                                otherplayerlastmove = LastMove;
                             }
-                            String[] movemid = move_arr[1].Split('-');
-                            String[] from = movemid[0].Split(',');
-                            String[] to = movemid[1].Split(',');
-                            Pieces moverPiece = findPiece(int.Parse(from[0]), int.Parse(from[1]));
-                            if (moverPiece != null)
-                            {
-                                // Only the first move in a batch hands the turn over. Later moves
-                                // in the same batch (such as the king after a castling rook) keep
-                                // the colour unchanged.
-                                if (amounty > 1)
-                                    chtp = false;
-                                FinishTurn(chtp, moverPiece, new Point(int.Parse(to[0]), int.Parse(to[1])));
-                                amounty++;
-                            }
-                            // Stores the move as FinishTurn formatted it, "fx,fy-tx,ty", not the
-                            // raw "id;..." text compared on the next poll.
-                            otherplayerlastmove = LastMove;
+                            this.Invalidate();
+                            drawPieces();
                         }
-                        this.Invalidate();
-                        drawPieces();
-                        Loading = false;
+                        finally
+                        {
+                            Loading = false;
+                        }
                     }
                 }
             }
@@ -810,7 +820,7 @@ namespace BraviVan
                 chesspiececolor chtp = chesspiececolor.Black;
                 bool changePlayer = true;
                 String moves = oService.ListMoves(GameID);
-                if (moves != null)
+                if (moves != null && !moves.StartsWith("Error"))
                 {
                     // Loading suppresses check dialogs and re-uploading while the history is
                     // replayed.
@@ -1039,8 +1049,8 @@ namespace BraviVan
 
             
            
-            // En passant. When a pawn moves onto an empty cell just past an enemy pawn that has
-            // just double-stepped, that pawn becomes the captured piece. A white pawn takes a
+            // En passant. When a pawn moves onto the empty cell that an enemy pawn has just
+            // double-stepped over, that pawn becomes the captured piece. A white pawn takes a
             // black pawn standing one row below it (Y + 1), and a black pawn takes a white pawn
             // one row above it.
             if (SelectedPiece.Piece == chesspiece.Pawn)
@@ -1056,7 +1066,8 @@ namespace BraviVan
                                 // The enemy pawn may be in the same column or one column to either
                                 // side, covering the column shift between odd and even rows.
                                 if ((SelectedPiece.X == LastMovedBlackPawn.X || SelectedPiece.X - 1 == LastMovedBlackPawn.X || SelectedPiece.X + 1 == LastMovedBlackPawn.X)
-                                        && SelectedPiece.Y == LastMovedBlackPawn.Y + 1)
+                                        && SelectedPiece.Y == LastMovedBlackPawn.Y + 1
+                                        && goingto.X == LastMovedBlackPawn.X && goingto.Y == LastMovedBlackPawn.Y + 2)
                                 {
                                     oFoundPiece = findPiece(LastMovedBlackPawn.X, LastMovedBlackPawn.Y);
                                 }
@@ -1071,7 +1082,8 @@ namespace BraviVan
                             if (oFoundPiece == null)
                             {
                                 if ((SelectedPiece.X == LastMovedWhitePawn.X || SelectedPiece.X - 1 == LastMovedWhitePawn.X || SelectedPiece.X + 1 == LastMovedWhitePawn.X)
-                                    && SelectedPiece.Y == LastMovedWhitePawn.Y - 1)
+                                    && SelectedPiece.Y == LastMovedWhitePawn.Y - 1
+                                    && goingto.X == LastMovedWhitePawn.X && goingto.Y == LastMovedWhitePawn.Y - 2)
                                 {
                                     oFoundPiece = findPiece(LastMovedWhitePawn.X, LastMovedWhitePawn.Y);
                                 }
@@ -1969,6 +1981,8 @@ namespace BraviVan
             Pen pen = new Pen(Color.Yellow, radius / 5);
             if(Frame)
             g.DrawPolygon(pen, corners);
+            egg.Dispose();
+            pen.Dispose();
             return g;
         }
         //Check if im able to convert it into a number
@@ -1994,9 +2008,12 @@ namespace BraviVan
             var oGraphicsDoubleBuffer = Graphics.FromImage(oBitmap);
             Graphics ClientDC = this.CreateGraphics();
 
-            createbaseGraphic(ClientDC);
+            createbaseGraphic(ClientDC).Dispose();
             
             ClientDC.DrawImage(oBitmap, 0, 0);
+            ClientDC.Dispose();
+            oGraphicsDoubleBuffer.Dispose();
+            oBitmap.Dispose();
         }
 
         //Create the chess Board.
@@ -2093,7 +2110,7 @@ namespace BraviVan
                         {
                             amount2 = coll[int.Parse(y.ToString())];
                         }
-                        if (gridSize > 0)
+                        if (gridSize - 10 > 0)
                             e.DrawString(amount2, new Font("Courier", gridSize - 10, GraphicsUnit.Pixel), Brushes.Black, new PointF(amount, amounty));
                         
                     }
@@ -2566,14 +2583,11 @@ namespace BraviVan
                 foreach (string oMessage in latest_messages.Split('|'))
                 {
 
-                    // Substring(0, 5) throws for items shorter than five characters, such as an
-                    // empty item after a trailing '|'.
-                    if (oMessage.Substring(0, 5) != "Error")
+                    if (!oMessage.StartsWith("Error"))
                     {
                         String[] oMessages = oMessage.Split('~');
-                        if (oMessages.Length > 1)
+                        if (oMessages.Length > 3)
                         {
-                            // Reads oMessages[3], so an item with two or three fields throws here.
                             if (oMessages[3].StartsWith("--"))
                             {
                                 // LastID is advanced before the code runs, so a code is handled
@@ -2632,8 +2646,13 @@ namespace BraviVan
                 case "--scenariodone":
                     MessageBox.Show("Scenario complete, the scenario will now be loaded", "Query", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // The finished scenario is taken from the server: game state is cleared, then
-                    // moves are replayed onto the current board.
+                    // the same game's moves are replayed onto the current board. The game and the
+                    // messages already read are kept, so no code is handled twice.
+                    int gameID = this.GameID;
+                    int lastID = this.LastID;
                     this.ResetGame();
+                    this.GameID = gameID;
+                    this.LastID = lastID;
                     this.LoadFromServer();
                     
                     break;

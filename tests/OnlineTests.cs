@@ -110,11 +110,13 @@ namespace BraviVan.Tests
             Assert.IsTrue(white.PollUntil(() => white.At(2, 14) == 'p'));
         }
 
-        [Test]
-        public void ChatLineArrives()
+        // A bar in the text splits the server's reply; the piece after it is no message.
+        [TestCase("a")]
+        [TestCase("a|b~c")]
+        public void ChatLineArrives(string text)
         {
             Play();
-            white.Find("txtMessage").Text = "a";
+            white.Find("txtMessage").Text = text;
             ((Button)white.Find("btnSend")).PerformClick();
             var chat = (ListBox)black.Find("lstChat");
             Assert.IsTrue(black.PollUntil(() => chat.Items.Count == 2));
@@ -132,6 +134,11 @@ namespace BraviVan.Tests
             Assert.IsTrue(black.Table.whatIf);
             white.Press("OK");
             Assert.IsTrue(white.PollUntil(() => white.Table.whatIf));
+            // The finished scenario is loaded from the same game, which goes on.
+            white.Table.sendmessage("--scenariodone");
+            black.Press("OK");
+            Assert.IsTrue(black.PollUntil(() => Board.Waiting == 0));
+            Assert.AreEqual(white.Table.GameID, black.Table.GameID);
         }
     }
 }

@@ -72,5 +72,15 @@ namespace BraviVan.Tests
             Assert.AreEqual('O', board.At(2, 13));
             StringAssert.EndsWith("WhitePawn took BlackPawn", board.Status);
         }
+
+        [Test]
+        public void EnPassantOnlyOnThePassedCell()
+        {
+            board.Position("B", "P2,14 p2,17");
+            board.Move(2, 17, 2, 13);
+            board.Move(2, 14, 2, 16);
+            Assert.AreEqual('P', board.At(2, 16));
+            Assert.AreEqual('p', board.At(2, 13));
+        }
     }
 }
