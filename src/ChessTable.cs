@@ -525,25 +525,25 @@ namespace BraviVan
             // bottom scans I = 1..23 and stores Y = I - 2, so row 1 sits at the top.
             int I = 0;
             int j = 0;
-            int amount2 = 0;
-            int x = 0;
-            int x2 = 23;
-            int x3 = 2;
-            int x4 = 20;
+            int cellsInRow = 0;
+            int firstRow = 0;
+            int endRow = 23;
+            int firstBoardRow = 2;
+            int lastBoardRow = 20;
             float lastx = 0;
             // For Black the whole scan shifts by one screen row, which also flips which rows are
             // odd and therefore which rows get the extra offset cell.
             if (ColorofHumanPlayerrotation == chesspiececolor.Black)
             {
-                x = 1;
-                x2 = 24;
-                x4 = 21;
-                x3 = 3;
+                firstRow = 1;
+                endRow = 24;
+                lastBoardRow = 21;
+                firstBoardRow = 3;
             }
             var oCell = new Cell();
             Dictionary<Point, Cell> coll = new Dictionary<Point, Cell>();
             SizeF bas = CalculateGridSize();
-            for (I = x; I < x2; I++)
+            for (I = firstRow; I < endRow; I++)
             {
                 // Rows alternate six and five cells. The six-cell rows start half a cell to the
                 // left (lastx = bas.Width) so neighbouring rows interlock into a hex grid.
@@ -551,12 +551,12 @@ namespace BraviVan
                 {
                     if (I % 2 == 1)
                     {
-                        amount2 = 6;
+                        cellsInRow = 6;
                         lastx = bas.Width;
                     }
                     else // just need to change the count.
                     {
-                        amount2 = 5;
+                        cellsInRow = 5;
                         lastx = 0;
                     }
                 }
@@ -564,25 +564,25 @@ namespace BraviVan
                 {
                     if (I % 2 == 0)
                     {
-                        amount2 = 6;
+                        cellsInRow = 6;
                         lastx = bas.Width;
                     }
                     else // just need to change the count.
                     {
-                        amount2 = 5;
+                        cellsInRow = 5;
                         lastx = 0;
                     }
                 }
 
-                for (j = 0; j < amount2; j++)
+                for (j = 0; j < cellsInRow; j++)
                 {
                     var oCell2 = new Cell();
                     float startX = 0;
                     float startY = 0;
-                    // Cell 0 of each row and the rows outside the x3..x4 band are red label cells.
-                    // The painter writes row numbers and column letters there, and their Y can
-                    // fall outside 1..20.
-                    if (j == 0 || I > x4 || I < x3)
+                    // Cell 0 of each row and the rows outside the firstBoardRow..lastBoardRow band
+                    // are red label cells. The painter writes row numbers and column letters
+                    // there, and their Y can fall outside 1..20.
+                    if (j == 0 || I > lastBoardRow || I < firstBoardRow)
                     {
                         oCell2.CellColor = Color.Red;
                         oCell2.X = j;
@@ -625,9 +625,9 @@ namespace BraviVan
                                     oCell2.CellColor = Color.White;
                                     break;
                             }
-                            // For Black the column order is mirrored (amount2 - j), so column 1 is
-                            // on the right. Playable columns run 1..amount2.
-                            oCell2.X = amount2 - j;
+                            // For Black the column order is mirrored (cellsInRow - j), so column 1
+                            // is on the right. Playable columns run 1..cellsInRow.
+                            oCell2.X = cellsInRow - j;
                             oCell2.Y = I - 2;
                             startX = (20 - lastx) + (bas.Width * 2) * j;
                             startY = (0 + bas.Height * I);
@@ -751,8 +751,8 @@ namespace BraviVan
             // running. Messages are polled on every tick, even with no game.
             if (!Loading && this.GameID > 0)
             {
-                int amounty = 1;
-                bool chtp = true;
+                int movesApplied = 1;
+                bool changePlayer = true;
                 // This is a synchronous web call on the UI thread, so the window stops responding
                 // until the server answers.
                 if (SelectedPiecePlayColor != ColorofPlayingPlayer)
@@ -788,10 +788,10 @@ namespace BraviVan
                                     // Only the first move in a batch hands the turn over. Later moves
                                     // in the same batch (such as the king after a castling rook) keep
                                     // the colour unchanged.
-                                    if (amounty > 1)
-                                        chtp = false;
-                                    FinishTurn(chtp, moverPiece, new Point(int.Parse(to[0]), int.Parse(to[1])));
-                                    amounty++;
+                                    if (movesApplied > 1)
+                                        changePlayer = false;
+                                    FinishTurn(changePlayer, moverPiece, new Point(int.Parse(to[0]), int.Parse(to[1])));
+                                    movesApplied++;
                                 }
                                 // Stores the move as FinishTurn formatted it, "fx,fy-tx,ty", not the
                                 // raw "id;..." text compared on the next poll.
@@ -817,7 +817,7 @@ namespace BraviVan
         public void LoadFromServer() {
             if (GameID > 0)
             {
-                chesspiececolor chtp = chesspiececolor.Black;
+                chesspiececolor lastMoverColor = chesspiececolor.Black;
                 bool changePlayer = true;
                 String moves = oService.ListMoves(GameID);
                 if (moves != null && !moves.StartsWith("Error"))
@@ -835,10 +835,10 @@ namespace BraviVan
                         Pieces moverPiece = findPiece(int.Parse(from[0]), int.Parse(from[1]));
                         if (moverPiece != null)
                         {
-                            // chtp holds the colour of the previous move, starting as Black so White's
-                            // first move changes player. Two moves in a row by one colour (castling)
-                            // keep the turn.
-                            if (moverPiece.Color == chtp)
+                            // lastMoverColor holds the colour of the previous move, starting as Black
+                            // so White's first move changes player. Two moves in a row by one colour
+                            // (castling) keep the turn.
+                            if (moverPiece.Color == lastMoverColor)
                             {
                                 changePlayer = false;
                             }
@@ -851,13 +851,13 @@ namespace BraviVan
                             {
                                 otherplayerlastmove = LastMove;
                             }
-                            chtp = moverPiece.Color;
+                            lastMoverColor = moverPiece.Color;
                         }
                     
                     }
                 }
                 //This hold the last id that the player that is playing has played
-                if (chtp == chesspiececolor.Black)
+                if (lastMoverColor == chesspiececolor.Black)
                 {
                     ColorofPlayingPlayer = chesspiececolor.White;
                 }
@@ -1974,14 +1974,14 @@ namespace BraviVan
                 // gives flat-topped hexagons.
                 corners[i] = new PointF((float)_y + center.X, (float)_x + center.Y);;
             }
-            System.Drawing.SolidBrush egg = new SolidBrush(CellColor);
-            g.FillPolygon(egg, corners);
+            System.Drawing.SolidBrush brush = new SolidBrush(CellColor);
+            g.FillPolygon(brush, corners);
             // Frame width is a fifth of the radius. Example: gridSize 20 gives radius 15 and a 3
             // pixel frame.
             Pen pen = new Pen(Color.Yellow, radius / 5);
             if(Frame)
             g.DrawPolygon(pen, corners);
-            egg.Dispose();
+            brush.Dispose();
             pen.Dispose();
             return g;
         }
@@ -2036,16 +2036,16 @@ namespace BraviVan
                 // cells.
                 string[] coll = {"","B", "D", "F", "H", "",""};
                 string[] coll2 = { "", "A", "C", "E", "G", "I","" };
-                int amount = 0;
-                int amounty = 0;
+                int textX = 0;
+                int textY = 0;
                 int y = 0;
-                int Why = 0;
+                int letterParity = 0;
                 // With White at the bottom the row numbers count down from 10, since the top label
                 // rows are the highest.
                 if (ColorofHumanPlayerrotation == chesspiececolor.White)
                 {
                     startcount = 10;
-                    Why = 0;
+                    letterParity = 0;
                 }
                 foreach (var c in Collcells)
                 {
@@ -2056,11 +2056,11 @@ namespace BraviVan
                         decimal cellx = Math.Round((decimal)Pcell.X);
                         // Text is placed a third of a grid unit up and left of the cell centre.
                         // Example: centre (100, 60) with gridSize 21 gives (93, 53).
-                        amount = int.Parse(cellx.ToString()) - (int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 3);
+                        textX = int.Parse(cellx.ToString()) - (int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 3);
 
                         PointF oPoint = oCell.Grid;
                         decimal celly = Math.Round((decimal)oPoint.Y);
-                        amounty = int.Parse(celly.ToString()) - (int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 3);
+                        textY = int.Parse(celly.ToString()) - (int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 3);
                         // Row numbers are written in column 0 on odd rows only, so each number
                         // labels a pair of interlocked rows.
                         if (oCell.X == 0 && oCell.Y % 2 == (1))
@@ -2069,7 +2069,7 @@ namespace BraviVan
                             if(oCell.Y <= 20)
                             if (gridSize - 10 > 0)
                             {
-                            e.DrawString(startcount.ToString(), new Font("Courier", gridSize - 10, GraphicsUnit.Pixel), Brushes.Black, new PointF(amount, amounty));
+                            e.DrawString(startcount.ToString(), new Font("Courier", gridSize - 10, GraphicsUnit.Pixel), Brushes.Black, new PointF(textX, textY));
 
                             if (ColorofHumanPlayerrotation == chesspiececolor.White)
                                 startcount--;
@@ -2101,17 +2101,17 @@ namespace BraviVan
                             }
 
                         }
-                        string amount2;
-                        if (int.Parse(oCell.Y.ToString()) % 2 == Why)
+                        string columnLetter;
+                        if (int.Parse(oCell.Y.ToString()) % 2 == letterParity)
                         {
-                            amount2 = coll2[int.Parse(y.ToString())];
+                            columnLetter = coll2[int.Parse(y.ToString())];
                         }
                         else
                         {
-                            amount2 = coll[int.Parse(y.ToString())];
+                            columnLetter = coll[int.Parse(y.ToString())];
                         }
                         if (gridSize - 10 > 0)
-                            e.DrawString(amount2, new Font("Courier", gridSize - 10, GraphicsUnit.Pixel), Brushes.Black, new PointF(amount, amounty));
+                            e.DrawString(columnLetter, new Font("Courier", gridSize - 10, GraphicsUnit.Pixel), Brushes.Black, new PointF(textX, textY));
                         
                     }
                     else
@@ -2993,7 +2993,7 @@ namespace BraviVan
         {
             string FEN = "";
             string FENTemp = "";
-            string FENUppercase = "";
+            string FENLetter = "";
             Pieces oPieces = new Pieces();
             FEN += (int)ColorofHumanPlayerrotation;
             FEN += (int)ColorofPlayingPlayer;
@@ -3033,32 +3033,32 @@ namespace BraviVan
                                 switch (oPieces.Piece)
                                 {
                                     case chesspiece.Brimerix:
-                                        FENUppercase = "v";
+                                        FENLetter = "v";
                                         break;
                                     case chesspiece.Queen:
-                                        FENUppercase = "q";
+                                        FENLetter = "q";
                                         break;
                                     case chesspiece.Rook:
-                                        FENUppercase = "r";
+                                        FENLetter = "r";
                                         break;
                                     case chesspiece.King:
-                                        FENUppercase = "k";
+                                        FENLetter = "k";
                                         break;
                                     case chesspiece.Knight:
-                                        FENUppercase = "n";
+                                        FENLetter = "n";
                                         break;
                                     case chesspiece.Bishop:
-                                        FENUppercase = "b";
+                                        FENLetter = "b";
                                         break;
                                     case chesspiece.Pawn:
-                                        FENUppercase = "p";
+                                        FENLetter = "p";
                                         break;
                                 }
                                 if (oPieces.Color == chesspiececolor.White)
                                 {
-                                    FENUppercase = FENUppercase.ToUpper();
+                                    FENLetter = FENLetter.ToUpper();
                                 }
-                                FENTemp += FENUppercase;
+                                FENTemp += FENLetter;
                             }
                         }
                     }
@@ -3097,7 +3097,7 @@ namespace BraviVan
             }
             FEN += (int)ColorofPlayingPlayer;
             FEN += "/";
-            Point zaa = new Point();
+            Point cellKey = new Point();
             if (ColorofHumanPlayerrotation == chesspiececolor.White)
             {
                 foreach (KeyValuePair<Point, Cell> item in Collcells.Reverse())
@@ -3114,25 +3114,25 @@ namespace BraviVan
             }
             foreach (KeyValuePair<Point, Cell> cell in coll)
             {
-                zaa = cell.Key;
-                if (zaa.X > 0)
+                cellKey = cell.Key;
+                if (cellKey.X > 0)
                 {
-                    if (zaa.Y > 0)
+                    if (cellKey.Y > 0)
                     {
-                        if (zaa.Y <= 19)
+                        if (cellKey.Y <= 19)
                         {
-                            start = zaa.Y;
+                            start = cellKey.Y;
 
                             if (start != temp2)
                             {
-                                if (zaa.Y % 2 == 0)
+                                if (cellKey.Y % 2 == 0)
                                 {
                                     if (counter2 == 0)
                                     {
                                         FEN += "8";
                                     }
                                 }
-                                else if (zaa.Y % 2 == 1)
+                                else if (cellKey.Y % 2 == 1)
                                 {
                                     if (counter2 == 0)
                                     {
@@ -3189,22 +3189,22 @@ namespace BraviVan
                                     counter2 += 1;
                                     if (ColorofHumanPlayerrotation == chesspiececolor.White)
                                     {
-                                        if (zaa.Y % 2 == 0)
+                                        if (cellKey.Y % 2 == 0)
                                         {
                                             if (5 - counter < 5)
                                             {
-                                                FEN += zaa.X;
+                                                FEN += cellKey.X;
                                             }
                                         }
                                         else if (4 - counter < 4)
                                         {
-                                            FEN += (4 - zaa.X);
+                                            FEN += (4 - cellKey.X);
                                         }
                                     }
                                     else
                                     {
                                         if (counter > 0)
-                                            FEN += zaa.X;
+                                            FEN += cellKey.X;
                                     }
                                     counter = 0;
                                     FEN += FENTemp;
