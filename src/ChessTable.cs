@@ -472,7 +472,7 @@ namespace BraviVan
             float textstarty = 0;
             float HeightWidthProc = 0;
            
-            HeightWidthProc = (float)this.Height / (float)this.Width;
+            HeightWidthProc = (float)this.Height / this.Width;
             // textBox1 is hidden by the designer, so this size trace is not visible unless the box
             // is shown.
             textBox1.Text = this.Height + " " + this.Width + " " + HeightWidthProc;
@@ -540,7 +540,6 @@ namespace BraviVan
                 lastBoardRow = 21;
                 firstBoardRow = 3;
             }
-            var oCell = new Cell();
             Dictionary<Point, Cell> coll = new Dictionary<Point, Cell>();
             SizeF bas = CalculateGridSize();
             for (I = firstRow; I < endRow; I++)
@@ -677,9 +676,9 @@ namespace BraviVan
             {
                 foreach (KeyValuePair<Point, Pieces> oCell in CollPices)
                 {
-                    if (oCell.Value != null && oCell.Value.image != null && this.Controls.IndexOfKey(oCell.Value.image.Name.ToString()) > -1)
+                    if (oCell.Value != null && oCell.Value.image != null && this.Controls.IndexOfKey(oCell.Value.image.Name) > -1)
                     {
-                        this.Controls.RemoveAt(this.Controls.IndexOfKey(oCell.Value.image.Name.ToString()));
+                        this.Controls.RemoveAt(this.Controls.IndexOfKey(oCell.Value.image.Name));
                     }
                 }
                 CollPices.Clear();
@@ -887,9 +886,7 @@ namespace BraviVan
             PictureBox oPiece = new PictureBox();
             Point Mypoint = new Point();
 
-            var oChessPiece = ChessPiece;
-            var oChessPieceColor = ChessPieceColor;
-            string Picturename = oChessPieceColor.ToString() + oChessPiece.ToString();
+            string Picturename = ChessPieceColor.ToString() + ChessPiece.ToString();
             if (CollThemeImages.ContainsKey(new KeyValuePair<chesspiece, chesspiececolor>(ChessPiece, ChessPieceColor)))
             {
                 oPiece.Image = CollThemeImages[new KeyValuePair<chesspiece, chesspiececolor>(ChessPiece, ChessPieceColor)];
@@ -957,7 +954,7 @@ namespace BraviVan
                         if (MessageBox.Show("Do you want to delete this piece", "Query", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             CollPices.Remove(SelectedPoint);
-                            this.Controls.RemoveAt(this.Controls.IndexOfKey(SelectedPiece.image.Name.ToString()));
+                            this.Controls.RemoveAt(this.Controls.IndexOfKey(SelectedPiece.image.Name));
                         }
                         // Leaves SelectedPiece null. The move code guards against this with null
                         // checks.
@@ -1272,7 +1269,7 @@ namespace BraviVan
                     // rolled-back capture keeps its PictureBox.
                     if (oBox != null)
                     {
-                        this.Controls.RemoveAt(this.Controls.IndexOfKey(oFoundPiece.image.Name.ToString()));
+                        this.Controls.RemoveAt(this.Controls.IndexOfKey(oFoundPiece.image.Name));
                         // An en passant capture is not on the destination cell, so its old key goes
                         // here.
                         if (FoundPiecePoint != SelectedPieceNew)
@@ -1972,9 +1969,9 @@ namespace BraviVan
                 _x = Math.Cos((stepSizeRadians * i) + rotationInRadians) * radius;
                 // Sine feeds X and cosine feeds Y, which together with the 90 degree rotation
                 // gives flat-topped hexagons.
-                corners[i] = new PointF((float)_y + center.X, (float)_x + center.Y);;
+                corners[i] = new PointF((float)_y + center.X, (float)_x + center.Y);
             }
-            System.Drawing.SolidBrush brush = new SolidBrush(CellColor);
+            SolidBrush brush = new SolidBrush(CellColor);
             g.FillPolygon(brush, corners);
             // Frame width is a fifth of the radius. Example: gridSize 20 gives radius 15 and a 3
             // pixel frame.
@@ -2056,11 +2053,11 @@ namespace BraviVan
                         decimal cellx = Math.Round((decimal)Pcell.X);
                         // Text is placed a third of a grid unit up and left of the cell centre.
                         // Example: centre (100, 60) with gridSize 21 gives (93, 53).
-                        textX = int.Parse(cellx.ToString()) - (int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 3);
+                        textX = (int)cellx - ((int)Math.Round((decimal)gridSize, 0) / 3);
 
                         PointF oPoint = oCell.Grid;
                         decimal celly = Math.Round((decimal)oPoint.Y);
-                        textY = int.Parse(celly.ToString()) - (int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 3);
+                        textY = (int)celly - ((int)Math.Round((decimal)gridSize, 0) / 3);
                         // Row numbers are written in column 0 on odd rows only, so each number
                         // labels a pair of interlocked rows.
                         if (oCell.X == 0 && oCell.Y % 2 == (1))
@@ -2090,8 +2087,7 @@ namespace BraviVan
                         {
                             // With Black at the bottom, columns are mirrored, so the letter index
                             // is taken from the far side.
-                            int temp = oCell.Y;
-                            if (int.Parse(temp.ToString()) % 2 == 0)
+                            if (oCell.Y % 2 == 0)
                             {
                                 y = 6 - oCell.X;
                             }
@@ -2102,13 +2098,13 @@ namespace BraviVan
 
                         }
                         string columnLetter;
-                        if (int.Parse(oCell.Y.ToString()) % 2 == letterParity)
+                        if (oCell.Y % 2 == letterParity)
                         {
-                            columnLetter = coll2[int.Parse(y.ToString())];
+                            columnLetter = coll2[y];
                         }
                         else
                         {
-                            columnLetter = coll[int.Parse(y.ToString())];
+                            columnLetter = coll[y];
                         }
                         if (gridSize - 10 > 0)
                             e.DrawString(columnLetter, new Font("Courier", gridSize - 10, GraphicsUnit.Pixel), Brushes.Black, new PointF(textX, textY));
@@ -2121,8 +2117,7 @@ namespace BraviVan
                         {
                             foreach (Point oPoint2 in AvailibleMoves)
                             {
-                                Point pointerino = c.Key;
-                                if (pointerino.X == oPoint2.X)
+                                if (c.Key.X == oPoint2.X)
                                 {
                                     if (c.Key.Y == oPoint2.Y)
                                     {
@@ -2157,27 +2152,27 @@ namespace BraviVan
                     var Piece = oCell.Value;
                     if (Piece.Status == chesspiecestatus.Alive)
                     {
-                        oBox = (PictureBox)this.Controls[Piece.image.Name.ToString()];
+                        oBox = (PictureBox)this.Controls[Piece.image.Name];
                         if (oBox != null)
                         {
                             if (oCell.Key.X != 0)
                             {
                                 if (oCell.Key.Y != 0)
                                 {
-                                    if (this.Controls.IndexOfKey(Piece.image.Name.ToString()) > -1)
+                                    if (this.Controls.IndexOfKey(Piece.image.Name) > -1)
                                     {
-                                        this.Controls.RemoveAt(this.Controls.IndexOfKey(Piece.image.Name.ToString()));
+                                        this.Controls.RemoveAt(this.Controls.IndexOfKey(Piece.image.Name));
                                     }
                                     
                                     oBox.SizeMode = PictureBoxSizeMode.StretchImage;
-                                    oBox.Height = int.Parse(Math.Round((decimal)gridSize, 0).ToString());
-                                    oBox.Width = int.Parse(Math.Round((decimal)gridSize, 0).ToString());
+                                    oBox.Height = (int)Math.Round((decimal)gridSize, 0);
+                                    oBox.Width = (int)Math.Round((decimal)gridSize, 0);
 
                                     PointF PointMargin = Collcells[oCell.Key].Grid;
-                                    double Topmarginchange = Math.Round((double)PointMargin.Y, 0);
-                                    marginTop = int.Parse(Topmarginchange.ToString()) - int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 2;
+                                    double Topmarginchange = Math.Round(PointMargin.Y, 0);
+                                    marginTop = (int)Topmarginchange - (int)Math.Round((decimal)gridSize, 0) / 2;
 
-                                    marginLeft = int.Parse(Math.Round((double)Collcells[oCell.Key].Grid.X, 0).ToString()) - int.Parse(Math.Round((decimal)(gridSize), 0).ToString()) / 2;
+                                    marginLeft = (int)Math.Round(Collcells[oCell.Key].Grid.X, 0) - (int)Math.Round((decimal)gridSize, 0) / 2;
                                     oBox.Top = marginTop;
                                     oBox.Left = marginLeft;
                                     if (Piece.Status == chesspiecestatus.Alive)
@@ -2217,31 +2212,31 @@ namespace BraviVan
                     {
                         // Collcells[oCell.Key] below throws if a piece is keyed by a point that is
                         // not a board cell.
-                        oBox = (PictureBox)this.Controls[Piece.image.Name.ToString()];
+                        oBox = (PictureBox)this.Controls[Piece.image.Name];
                         if (oBox != null)
                         {
                             if (oCell.Key.X != 0)
                             {
                                 if (oCell.Key.Y != 0)
                                 {
-                                    if (this.Controls.IndexOfKey(Piece.image.Name.ToString()) > -1)
+                                    if (this.Controls.IndexOfKey(Piece.image.Name) > -1)
                                     {
                                         
 
-                                        oBox = (PictureBox)this.Controls[this.Controls.IndexOfKey(Piece.image.Name.ToString())];
-                                        oBox.Height = int.Parse(Math.Round((decimal)gridSize, 0).ToString());
-                                        oBox.Width = int.Parse(Math.Round((decimal)gridSize, 0).ToString());
+                                        oBox = (PictureBox)this.Controls[this.Controls.IndexOfKey(Piece.image.Name)];
+                                        oBox.Height = (int)Math.Round((decimal)gridSize, 0);
+                                        oBox.Width = (int)Math.Round((decimal)gridSize, 0);
 
                                         oBox.SizeMode = PictureBoxSizeMode.StretchImage;
 
                                         PointF PointMargin = Collcells[oCell.Key].Grid;
-                                        double Topmarginchange = Math.Round((double)PointMargin.Y, 0);
+                                        double Topmarginchange = Math.Round(PointMargin.Y, 0);
                                         // Centres a gridSize square on the cell centre. Example:
                                         // centre (120, 80) with gridSize 22 gives Left 109 and Top
                                         // 69.
-                                        marginTop = int.Parse(Topmarginchange.ToString()) - int.Parse(Math.Round((decimal)gridSize, 0).ToString()) / 2;
+                                        marginTop = (int)Topmarginchange - (int)Math.Round((decimal)gridSize, 0) / 2;
 
-                                        marginLeft = int.Parse(Math.Round((double)Collcells[oCell.Key].Grid.X, 0).ToString()) - int.Parse(Math.Round((decimal)(gridSize), 0).ToString()) / 2;
+                                        marginLeft = (int)Math.Round(Collcells[oCell.Key].Grid.X, 0) - (int)Math.Round((decimal)gridSize, 0) / 2;
                                         oBox.Top = marginTop;
                                         oBox.Left = marginLeft;
                                     }
@@ -2447,10 +2442,8 @@ namespace BraviVan
                                     // piece.
                                     if (cell.Y == 1 || cell.Y == 2 || cell.Y == 18 || cell.Y == 19)
                                     {
-                                        var Color = chesspiececolor.None;
-                                        Color = SelectedPiece.Color;
-                                        chesspiece piece;
-                                        piece = PawnReplacement(Color);
+                                        var Color = SelectedPiece.Color;
+                                        chesspiece piece = PawnReplacement(Color);
 
                                         // Throws KeyNotFoundException when the theme has no image
                                         // for the chosen piece.
@@ -2508,13 +2501,12 @@ namespace BraviVan
                 float cellx;
                 float currentY;
                 float currentX;
-                Point cTemp;
                 {
                     PointF oPoint = oCell.Grid;
-                    celly = (float)Math.Round((double)oPoint.Y, 0) - radius;
+                    celly = (float)Math.Round(oPoint.Y, 0) - radius;
                     {
                         PointF oPoint2 = oCell.Grid;
-                        currentY = (float)Math.Round((double)oPoint2.Y, 0) + radius;
+                        currentY = (float)Math.Round(oPoint2.Y, 0) + radius;
                         // int.Parse of a float's text throws if it has a fraction. Rounding before
                         // subtracting the whole radius keeps the values whole here.
                         if (int.Parse(celly.ToString()) < Y && Y < int.Parse(currentY.ToString()))
@@ -2522,8 +2514,8 @@ namespace BraviVan
                             setY = true;
                         }
                         
-                        cellx =(float) Math.Round((double)oCell.Grid.X, 0) - radius;
-                        currentX = (float)Math.Round((double)oCell.Grid.X, 0) + radius;
+                        cellx =(float) Math.Round(oCell.Grid.X, 0) - radius;
+                        currentX = (float)Math.Round(oCell.Grid.X, 0) + radius;
                         if (int.Parse(cellx.ToString()) < X && X < int.Parse(currentX.ToString()))
                         {
                             setX = true;
@@ -2532,8 +2524,7 @@ namespace BraviVan
 
                         if (setX && setY)
                             {
-                                cTemp = new Point(oCell.X, oCell.Y);
-                                return cTemp;
+                                return new Point(oCell.X, oCell.Y);
                             }
                     }
                 }
@@ -2697,7 +2688,6 @@ namespace BraviVan
         //Reads the FEN string.
         private void FENRead(string FEN)
         {
-            Regex numberCheck = new Regex("[0-9]");
             Regex CapChars = new Regex("[A-Z]");
             Regex LowChars = new Regex("[a-z]");
 
@@ -2705,7 +2695,6 @@ namespace BraviVan
             chesspiececolor SelectedColor = chesspiececolor.None;
             int checker = 0;
             int last = 0;
-            PiecesSelection f2 = new PiecesSelection();
             int y = 1;
             int x = 1;
             try
@@ -2722,9 +2711,8 @@ namespace BraviVan
                         FEN = FEN.Substring(1);
                     }
                     String[] aFen = FEN.Split('/');
-                    foreach (string oAFEN in aFen)
+                    foreach (string thisFEN in aFen)
                     {
-                        string thisFEN = oAFEN;
                         for (int i = 0; i < thisFEN.Length; i++)
                         {
                             char c = thisFEN[i];
@@ -2829,10 +2817,9 @@ namespace BraviVan
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("Your FEN string is corrupted please check it and try again");
-                String test = ex.Message;
             }
         }
 
@@ -2848,7 +2835,6 @@ namespace BraviVan
             chesspiececolor SelectedColor = chesspiececolor.None;
             int checker = 0;
             int last = 0;
-            PiecesSelection f2 = new PiecesSelection();
 
             int y = 0;
             int x = 1;
@@ -2873,9 +2859,8 @@ namespace BraviVan
                         FEN = FEN.Substring(1);
                     }
                     String[] aFen = FEN.Split('/');
-                    foreach (string oAFEN in aFen)
+                    foreach (string thisFEN in aFen)
                     {
-                        string thisFEN = oAFEN;
                         for (int i = 0; i < thisFEN.Length; i++)
                         {
                             char c = thisFEN[i];
@@ -2976,10 +2961,9 @@ namespace BraviVan
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("Your FEN string is corrupted please check it and try again");
-                String test = ex.Message;
             }
         }
         /// <summary>
