@@ -34,11 +34,9 @@ namespace BraviVan
 
         private void loadImages()
         {
-            chesspiececolor litur = chesspiececolor.Black;
-
             // The top row of picture boxes always shows White images and the bottom row always
             // shows Black ones.
-            litur = chesspiececolor.White;
+            chesspiececolor litur = chesspiececolor.White;
             pv.Image = CollThemeImages[new KeyValuePair<chesspiece, chesspiececolor>(chesspiece.Brimerix, litur)];
             pq.Image = CollThemeImages[new KeyValuePair<chesspiece, chesspiececolor>(chesspiece.Queen, litur)];
             pr.Image = CollThemeImages[new KeyValuePair<chesspiece, chesspiececolor>(chesspiece.Rook, litur)];
