@@ -816,7 +816,7 @@ namespace BraviVan
         public void LoadFromServer() {
             if (GameID > 0)
             {
-                chesspiececolor lastMoverColor = chesspiececolor.Black;
+                chesspiececolor lastMoverColor = ColorofPlayingPlayer == chesspiececolor.White ? chesspiececolor.Black : chesspiececolor.White;
                 bool changePlayer = true;
                 String moves = oService.ListMoves(GameID);
                 if (moves != null && !moves.StartsWith("Error"))
@@ -834,9 +834,10 @@ namespace BraviVan
                         Pieces moverPiece = findPiece(int.Parse(from[0]), int.Parse(from[1]));
                         if (moverPiece != null)
                         {
-                            // lastMoverColor holds the colour of the previous move, starting as Black
-                            // so White's first move changes player. Two moves in a row by one colour
-                            // (castling) keep the turn.
+                            // lastMoverColor holds the colour of the previous move, starting as the
+                            // colour not to move (Black at a join) so the first move changes player
+                            // and a reload that applies no move keeps the turn. Two moves in a row
+                            // by one colour (castling) keep the turn.
                             if (moverPiece.Color == lastMoverColor)
                             {
                                 changePlayer = false;

@@ -128,17 +128,20 @@ namespace BraviVan.Tests
         public void ScenarioQueryIsAnsweredAndAccepted()
         {
             Play();
+            white.Move(2, 4, 2, 6);
+            Assert.IsTrue(black.PollUntil(() => black.At(2, 6) == 'P'));
             white.Table.sendmessage("--scenarioquery");
             black.Press("Yes");
             Assert.IsTrue(black.PollUntil(() => Board.Waiting == 0));
             Assert.IsTrue(black.Table.whatIf);
             white.Press("OK");
             Assert.IsTrue(white.PollUntil(() => white.Table.whatIf));
-            // The finished scenario is loaded from the same game, which goes on.
+            // The finished scenario is loaded from the same game, which goes on with the turn kept.
             white.Table.sendmessage("--scenariodone");
             black.Press("OK");
             Assert.IsTrue(black.PollUntil(() => Board.Waiting == 0));
             Assert.AreEqual(white.Table.GameID, black.Table.GameID);
+            Assert.AreEqual(chesspiececolor.Black, black.Table.ColorofPlayingPlayer);
         }
     }
 }
